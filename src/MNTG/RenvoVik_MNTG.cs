@@ -44,6 +44,11 @@ namespace Gallerex.MNTG
 		public long Amount;
 	}
 	
+	public struct Balance {
+		public long free;
+		public long charge;
+	}
+	
 	public struct PurchaseLimit {
 		public long Age;
 		public long Limit;
