@@ -103,7 +103,7 @@ namespace Gallerex.MNTG.Tests
 		}
 
 		[Fact]
-		public void AuthPlatformUsers_keeps_users_of_the_settings_app()
+		public void AuthPlatformUsers_keeps_users_of_the_settings_app_and_empties_on_error()
 		{
 			Settings.Initialize(12, "user-1", RuntimePlatform.Android, ENV_TYPE.SAND);
 			AuthPlatformUsers dto = new AuthPlatformUsers();
@@ -117,6 +117,9 @@ namespace Gallerex.MNTG.Tests
 			Assert.Equal(2, user.pfuids.Count);
 			Assert.Equal("g-7", user.pfuids[1]);
 			Assert.Equal("fb-7", user.pfuids[2]);
+
+			dto.Update(ErrorAnswer);
+			Assert.Empty(dto.platformUsers);
 		}
 
 		[Fact]

@@ -17,6 +17,9 @@ namespace Gallerex.Impl
 		{
 			platformUsers.Clear();
 			base.Update(json);
+			if (!isOK()) {
+				return;
+			}
 
 			foreach (IDictionary platformUser in ((IList)deserializedData["cusers"])) {
 				Dictionary<long, string> pfuiddic = new Dictionary<long, string>();
