@@ -30,15 +30,15 @@ namespace Gallerex.Impl
 					long currencyID = (long)data ["currency_id"];
 					long amount = (long)data ["currency_balance"];
 					switch (currencyID) {
-					case 1:
+					case ENV.CURRENCY_FREE:
 						balances [index].free = amount; 
 						break;
-					case 2:
+					case ENV.CURRENCY_IPHONE:
 						if (Settings.TargetPlatform == UnityEngine.RuntimePlatform.IPhonePlayer) {
 							balances [index].charge = amount; 
 						}
 						break;
-					case 3:
+					case ENV.CURRENCY_ANDROID:
 						if (Settings.TargetPlatform == UnityEngine.RuntimePlatform.Android) {
 							balances [index].charge = amount; 
 						}
