@@ -5,7 +5,7 @@ namespace Gallerex.MNTG
 	public class ENV
 	{
 		private static string SAND_URL = "http://api.sand.service.example";
-		private static string BASE_URL = "http://api.trial.service.example";
+		private static string TRIAL_URL = "http://api.trial.service.example";
 		private static string TRIAL2_URL = "http://api.trial2.service.example";
 		private static string PROD_URL = "https://api.prod.service.example";
 		
@@ -33,7 +33,7 @@ namespace Gallerex.MNTG
 			case ENV_TYPE.SAND:
 				return SAND_URL;
 			case ENV_TYPE.TRIAL:
-				return BASE_URL;
+				return TRIAL_URL;
 			case ENV_TYPE.TRIAL2:
 				return TRIAL2_URL;
 			case ENV_TYPE.EXPO:
