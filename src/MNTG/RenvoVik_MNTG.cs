@@ -108,9 +108,9 @@ namespace Gallerex.MNTG
 			TargetPlatform = targetPlatform;
 			
 			if (targetPlatform == RuntimePlatform.IPhonePlayer) {
-				MarketID = 1;
+				MarketID = (long)MARKET_TYPE.APP_STORE;
 			} else if (targetPlatform == RuntimePlatform.Android) {
-				MarketID = 2;
+				MarketID = (long)MARKET_TYPE.GOOGLE_PLAY;
 			}
 		}
 	}
